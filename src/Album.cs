@@ -81,4 +81,13 @@ internal sealed partial class Album : IDisposable
     internal string FullPath { get; }
 
     #endregion
+
+
+    public void Dispose()
+    {
+        m_photos?.ForEach(photo => photo.Dispose());
+        m_hiddenPhotos?.ForEach(photo => photo.Dispose());
+        m_photosPanel?.Dispose();
+        m_panel?.Dispose();
+    }
 }

@@ -35,13 +35,19 @@ internal static class AppConfig
     #endregion
 
 
+    static AppConfig()
+    {
+        m_startTime = DateTime.Now;
+    }
+
+
     #region Properties
 
     internal static Uri HomeUri { get; }
 
     internal static string InstallPath { get; }
 
-    internal static DateTime StartTime { get; }
+    internal static DateTime StartTime => m_startTime;
 
     internal static Uri UpdateUri { get; }
 
@@ -63,4 +69,8 @@ internal static class AppConfig
     internal static string Region { get; }
 
     #endregion
+}
+
+internal enum ConfigKey
+{
 }

@@ -44,4 +44,10 @@ internal sealed partial class PhotoList : IDisposable
     internal PhotoItem Last { get; }
 
     #endregion
+
+
+    public void Dispose()
+    {
+        m_panels?.ForEach(panel => panel.Dispose());
+    }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 
 internal static class ReportState
 {
@@ -19,8 +21,16 @@ internal static class ReportState
 
     private static ReportStatus m_current;
     private static int m_reportCount;
+    private static string m_logPath;
 
     #endregion
+
+
+    static ReportState()
+    {
+        m_reportFormat = "{0:yyyy-MM-dd HH:mm:ss} {1}: {2}";
+        m_syncRoot = new object();
+    }
 
 
     #region Properties
@@ -41,4 +51,40 @@ internal static class ReportState
     internal static string SessionId { get; }
 
     #endregion
+
+
+    internal static void Open(string folder, string fileName)
+    {
+        Directory.CreateDirectory(folder);
+        m_logPath = Path.Combine(folder, fileName);
+        m_current = ReportStatus.Info;
+    }
+
+    /// <summary>
+    /// Writes nothing while the log is closed: before Open, and after Current is set to Closed.
+    /// </summary>
+    internal static void Write(ReportStatus status, string text)
+    {
+        lock (m_syncRoot)
+        {
+            if (m_current != ReportStatus.Closed)
+            {
+                File.AppendAllText(m_logPath, string.Format(m_reportFormat, DateTime.Now, status, text) + Environment.NewLine);
+            }
+        }
+    }
+
+    internal static void BeginSession()
+    {
+        m_sessionId = Guid.NewGuid().ToString("N");
+        Write(ReportStatus.Detail, m_sessionId);
+    }
+}
+
+internal enum ReportStatus
+{
+    Closed = 0,
+    Info,
+    Detail,
+    Error
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Drawing;
 
 internal static class ResourceCache
@@ -29,6 +31,17 @@ internal static class ResourceCache
     #endregion
 
 
+    static ResourceCache()
+    {
+        m_basePath = AppDomain.CurrentDomain.BaseDirectory;
+        m_entries = new Dictionary<ResourceKind, ItemEntry>();
+        foreach (ResourceKind kind in Enum.GetValues(typeof(ResourceKind)))
+        {
+            m_entries[kind] = new ItemEntry { name = kind.ToString(), path = Path.Combine(m_basePath, kind.ToString()) + Path.DirectorySeparatorChar, order = (int)kind };
+        }
+    }
+
+
     #region Properties
 
     internal static string BasePath { get; set; }
@@ -44,6 +57,12 @@ internal static class ResourceCache
     #endregion
 
 
+    internal static string GetFolder(ResourceKind kind)
+    {
+        return m_entries[kind].path;
+    }
+
+
     /// <summary>
     /// ItemEntry is a struct, so reading one from m_entries yields a copy; changing its fields does
     /// not update the stored entry.
@@ -54,4 +73,10 @@ internal static class ResourceCache
         internal string path;
         internal int order;
     }
+}
+
+internal enum ResourceKind
+{
+    Languages,
+    Logs
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 
 internal static class Strings
 {
@@ -15,6 +17,8 @@ internal static class Strings
     /// </summary>
     private static Dictionary<MessageKey, string> m_messages;
     private static bool m_isLoaded;
+    private static Dictionary<StringKey, string> m_texts,
+                                                 m_fallbackTexts;
 
     #endregion
 
@@ -26,4 +30,62 @@ internal static class Strings
     internal static string Message { get; }
 
     #endregion
+
+
+    /// <summary>
+    /// Reads the language file's "Key=Text" lines into texts; fallbackTexts keeps the first text
+    /// loaded for each key, for a later language that lacks it.
+    /// </summary>
+    internal static void Load(string path, Dictionary<StringKey, string> texts, Dictionary<StringKey, string> fallbackTexts)
+    {
+        texts.Clear();
+        foreach (string line in File.ReadAllLines(path))
+        {
+            int separator = line.IndexOf('=');
+            if (separator < 0)
+            {
+                throw new FormatException(path);
+            }
+
+            StringKey key = (StringKey)Enum.Parse(typeof(StringKey), line.Substring(0, separator));
+            texts[key] = line.Substring(separator + 1);
+            if (!fallbackTexts.ContainsKey(key))
+            {
+                fallbackTexts[key] = texts[key];
+            }
+        }
+
+        m_texts = texts;
+        m_fallbackTexts = fallbackTexts;
+        m_isLoaded = true;
+    }
+
+    internal static string Lookup(StringKey key)
+    {
+        if (m_isLoaded && (m_texts.TryGetValue(key, out string text) || m_fallbackTexts.TryGetValue(key, out text)))
+        {
+            return text;
+        }
+
+        return string.Empty;
+    }
+
+    internal static void Unload()
+    {
+        if (m_isLoaded)
+        {
+            m_texts.Clear();
+            m_fallbackTexts.Clear();
+            m_isLoaded = false;
+        }
+    }
+}
+
+internal enum StringKey
+{
+    Language
+}
+
+internal enum MessageKey
+{
 }

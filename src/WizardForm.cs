@@ -39,3 +39,7 @@ internal class WizardForm : Form
 
     #endregion
 }
+
+internal enum WizardStep
+{
+}

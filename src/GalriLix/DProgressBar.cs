@@ -99,4 +99,8 @@ namespace GalriLix
 
         #endregion
     }
+
+    public enum DBarFillStyle
+    {
+    }
 }

@@ -24,8 +24,8 @@ internal class MainForm : Form
     private Dictionary<Keys, MethodInvoker> extraKeyActions;
     private Stack<UndoAction> undoStack;
     private Stack<UndoAction> redoStack;
-    private aw helper;
-    private bh state;
+    private PhotoBrowser helper;
+    private MainForm2.StatusKind state;
     private FormWindowState windowState;
     private FormWindowState previousWindowState;
     private string[] fileArgs;
@@ -79,6 +79,95 @@ internal class MainForm : Form
     internal delegate void PhotoCollectionHandler(StringCollection photoFiles);
 
     internal delegate void MessageHandler(string text, string caption);
+
+    internal MainForm(string[] args)
+    {
+        fileArgs = args;
+        InitializeComponent();
+    }
+
+    internal void AddPhotoFiles(string[] photoFiles)
+    {
+        string[] files = new string[fileArgs.Length + photoFiles.Length];
+        fileArgs.CopyTo(files, 0);
+        photoFiles.CopyTo(files, fileArgs.Length);
+        fileArgs = files;
+        Activate();
+    }
+
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components is not null)
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+
+    private void InitializeComponent()
+    {
+        components = new Container();
+        openFileDialog = new OpenFileDialog();
+        folderBrowserDialog = new FolderBrowserDialog();
+        toolTip = new ToolTip(components);
+        contextMenu = new ContextMenuStrip(components);
+        menuItem1 = new ToolStripMenuItem();
+        menuSeparator = new ToolStripSeparator();
+        menuItem2 = new ToolStripMenuItem();
+        panel1 = new Panel();
+        button1 = new Button();
+        button2 = new Button();
+        button3 = new Button();
+        panel2 = new Panel();
+        panel3 = new Panel();
+        label1 = new Label();
+        label2 = new Label();
+        panel4 = new Panel();
+        label3 = new Label();
+        label4 = new Label();
+        panel5 = new Panel();
+        button4 = new Button();
+        contextMenu.SuspendLayout();
+        panel1.SuspendLayout();
+        panel2.SuspendLayout();
+        SuspendLayout();
+
+        contextMenu.Items.AddRange(new ToolStripItem[] { menuItem1, menuSeparator, menuItem2 });
+
+        button1.Dock = DockStyle.Left;
+        button2.Dock = DockStyle.Left;
+        button3.Dock = DockStyle.Left;
+        panel1.Controls.AddRange(new Control[] { button3, button2, button1 });
+        panel1.Dock = DockStyle.Top;
+        panel1.Height = 32;
+
+        label1.Dock = DockStyle.Top;
+        label2.Dock = DockStyle.Top;
+        panel3.Controls.AddRange(new Control[] { label2, label1 });
+        panel3.Dock = DockStyle.Left;
+        label3.Dock = DockStyle.Top;
+        label4.Dock = DockStyle.Top;
+        panel4.Controls.AddRange(new Control[] { label4, label3 });
+        panel4.Dock = DockStyle.Fill;
+        panel2.Controls.AddRange(new Control[] { panel4, panel3 });
+        panel2.Dock = DockStyle.Fill;
+
+        button4.Dock = DockStyle.Right;
+        panel5.Controls.Add(button4);
+        panel5.Dock = DockStyle.Bottom;
+        panel5.Height = 32;
+
+        AutoScaleMode = AutoScaleMode.Font;
+        ClientSize = new Size(800, 600);
+        ContextMenuStrip = contextMenu;
+        Controls.AddRange(new Control[] { panel2, panel5, panel1 });
+        Text = Application.ProductName;
+        contextMenu.ResumeLayout(false);
+        panel1.ResumeLayout(false);
+        panel2.ResumeLayout(false);
+        ResumeLayout(false);
+    }
 }
 
 internal sealed partial class PhotoItem : IDisposable
@@ -99,7 +188,7 @@ internal sealed partial class PhotoItem : IDisposable
 
     // Fields
 
-    private bf owner;
+    private Album owner;
     private Image sourceImage;
     private Image thumbnail;
     private Size thumbnailDimensions;
@@ -173,7 +262,7 @@ internal sealed partial class PhotoItem : IDisposable
 
     internal double AspectRatio { get; }
 
-    internal bf Owner
+    internal Album Owner
     {
         get => owner;
     }
@@ -190,13 +279,19 @@ internal sealed partial class PhotoItem : IDisposable
     internal static int DefaultQuality { get; }
     internal Image Preview => thumbnail;
     internal string Description => filePath;
+
+    public void Dispose()
+    {
+        sourceImage?.Dispose();
+        thumbnail?.Dispose();
+    }
 }
 
 internal class ImageJob
 {
     private static readonly Dictionary<double, int> qualityTable;
     private MainForm mainForm;
-    private ai item;
+    private PhotoItem item;
     private string textA;
     private string textB;
     private double numberA;
@@ -249,22 +344,26 @@ internal class RenameUndoAction : UndoAction
 
 internal class ResizeUndoAction : UndoAction
 {
-    private aw helper;
+    private PhotoBrowser helper;
 
     private PhotoItem[] photos;
 
     private DResizer.DUndoType undoType;
 
-    internal override bool CanUndoAction => helper.bcx is not null;
+    internal override bool CanUndoAction => helper.CurrentAlbum is not null;
 
     internal override bool IsReversible => false;
 
     internal override string Label { get; }
 }
 
+internal enum ScaleMode
+{
+}
+
 internal class ScaleUndoAction : UndoAction
 {
-    private bi mode;
+    private ScaleMode mode;
 
     private bool flag;
 
@@ -275,7 +374,7 @@ internal class ScaleUndoAction : UndoAction
 
 internal class RotateUndoAction : UndoAction
 {
-    private aw helper;
+    private PhotoBrowser helper;
 
     private int valueA;
     private int valueB;
@@ -403,8 +502,8 @@ internal static partial class Program
     private static readonly int valueA;
 
     // Localized Data
-    private static readonly Dictionary<ar, string> localizedTable1;
-    private static readonly Dictionary<ar, string> localizedTable2;
+    private static readonly Dictionary<StringKey, string> localizedTable1;
+    private static readonly Dictionary<StringKey, string> localizedTable2;
 
     // Icon Fields
     private static readonly Icon appIcon;
@@ -432,7 +531,7 @@ internal static partial class Program
     private static readonly int maxRetries;
     private static readonly int valueB;
     private static MainForm mainForm;
-    private static cr settings;
+    private static DResizer.Properties.Settings settings;
     private static FileSystemWatcher watcher;
     private static System.Threading.Mutex mutex;
     private static List<string> fileQueue;
@@ -456,29 +555,29 @@ internal static partial class Program
 
                 try
                 {
-                    string es = at.zz(ar.z);
+                    string es = Strings.Lookup(StringKey.Language);
 
                     mutex.ReleaseMutex();
-                    at.zv(bz.bci(bx.Languages) + languageFile, localizedTable1, localizedTable2);
-                    es = at.zz(ar.z);
-                    ac.ry(bz.bci(bx.Logs), logFileName);
-                    ac.cez = es;
-                    ac.sg(ab.ceu, string.Format(startupMessageFormat, Application.ProductVersion, Environment.OSVersion.VersionString));
-                    ac.sd();
-                    ac.sg(ab.cev, string.Format(DynamicLoader.LookupValue(10504), aa.cer));
-                    ac.sg(ab.cev, DynamicLoader.LookupValue(10535) + ac.cez);
-                    buc();
-                    bud();
-                    bub();
-                    btx();
+                    Strings.Load(ResourceCache.GetFolder(ResourceKind.Languages) + languageFile, localizedTable1, localizedTable2);
+                    es = Strings.Lookup(StringKey.Language);
+                    ReportState.Open(ResourceCache.GetFolder(ResourceKind.Logs), logFileName);
+                    ReportState.Token = es;
+                    ReportState.Write(ReportStatus.Info, string.Format(startupMessageFormat, Application.ProductVersion, Environment.OSVersion.VersionString));
+                    ReportState.BeginSession();
+                    ReportState.Write(ReportStatus.Detail, string.Format(DynamicLoader.LookupValue(10504), AppConfig.StartTime));
+                    ReportState.Write(ReportStatus.Detail, DynamicLoader.LookupValue(10535) + ReportState.Token);
+                    LoadSettings();
+                    CreateFileQueue();
+                    CreateWatcher();
+                    StartWatcher();
 
-                    if (bty())
+                    if (CanStart())
                     {
                         Application.EnableVisualStyles();
 
                         Application.SetCompatibleTextRenderingDefault(false);
 
-                        Application.ApplicationExit += new EventHandler(bts);
+                        Application.ApplicationExit += new EventHandler(OnApplicationExit);
 
                         startupTimer.Change(2000, retryDelay);
 
@@ -491,20 +590,20 @@ internal static partial class Program
                 {
                     string st = string.Format(DynamicLoader.LookupValue(10581), ex.Message, ex.StackTrace);
 
-                    ac.sg(ab.cew, st);
-                    ad.sv(null, st, DynamicLoader.LookupValue(10608));
+                    ReportState.Write(ReportStatus.Error, st);
+                    MessageForm.ShowMessage(null, st, DynamicLoader.LookupValue(10608));
                 }
                 finally
                 {
-                    ac.sg(ab.ceu, exitMessage);
-                    ac.cey = 0;
+                    ReportState.Write(ReportStatus.Info, exitMessage);
+                    ReportState.Current = 0;
 
-                    at.zx();
+                    Strings.Unload();
                 }
             }
             else
             {
-                bte(args);
+                HandOnFiles(args);
             }
         }
         finally
@@ -524,7 +623,7 @@ internal static partial class Program
     internal static string ConfigPath => configPath;
     internal static string LogPath => instanceName;
 
-    internal static cr Settings
+    internal static DResizer.Properties.Settings Settings
     {
         set => settings = value;
     }
@@ -536,6 +635,13 @@ internal static partial class Program
     internal static int RetryDelay => retryDelay;
     internal static int MaxRetries => maxRetries;
     internal static string UpdateUrl => updateUrl;
+}
+
+namespace DResizer
+{
+    internal enum DUndoType
+    {
+    }
 }
 
 namespace DResizer.Properties
