@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Drawing;
+using System.IO;
 
 internal static class ResourceCache
 {
@@ -37,7 +37,7 @@ internal static class ResourceCache
         m_entries = new Dictionary<ResourceKind, ItemEntry>();
         foreach (ResourceKind kind in Enum.GetValues(typeof(ResourceKind)))
         {
-            m_entries[kind] = new ItemEntry { name = kind.ToString(), path = Path.Combine(m_basePath, kind.ToString()) + Path.DirectorySeparatorChar, order = (int)kind };
+            m_entries[kind] = new ItemEntry { path = Path.Combine(m_basePath, kind.ToString()) + Path.DirectorySeparatorChar };
         }
     }
 
