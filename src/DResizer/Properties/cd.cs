@@ -226,7 +226,7 @@ internal sealed partial class PhotoItem : IDisposable
         {
             if (!ReferenceEquals(value, thumbnail))
             {
-                if (thumbnail is not null)
+                if (thumbnail is not null && !ReferenceEquals(thumbnail, sourceImage))
                 {
                     thumbnail.Dispose();
                 }
