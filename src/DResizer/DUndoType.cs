@@ -1,0 +1,6 @@
+namespace DResizer
+{
+    internal enum DUndoType
+    {
+    }
+}
