@@ -43,7 +43,7 @@ internal static partial class Program
     private static MainForm mainForm;
     private static DResizer.Properties.Settings settings;
     private static FileSystemWatcher watcher;
-    private static System.Threading.Mutex mutex;
+    private static Mutex mutex;
     private static List<string> fileQueue;
     private static BackgroundWorker backgroundWorker;
     private static System.Threading.Timer startupTimer;
@@ -55,8 +55,7 @@ internal static partial class Program
     private static void Main(string[] args)
     {
         startupTimer.Change(Timeout.Infinite, Timeout.Infinite);
-        System.Threading.Mutex m = mutex = new System.Threading.Mutex(true, instanceName, out bool createdNew);
-        try
+        using (mutex = new Mutex(true, instanceName, out bool createdNew))
         {
             if (createdNew)
             {
@@ -65,13 +64,10 @@ internal static partial class Program
 
                 try
                 {
-                    string es = Strings.Lookup(StringKey.Language);
-
                     mutex.ReleaseMutex();
                     Strings.Load(ResourceCache.GetFolder(ResourceKind.Languages) + languageFile, localizedTable1, localizedTable2);
-                    es = Strings.Lookup(StringKey.Language);
                     ReportState.Open(ResourceCache.GetFolder(ResourceKind.Logs), logFileName);
-                    ReportState.Token = es;
+                    ReportState.Token = Strings.Lookup(StringKey.Language);
                     ReportState.Write(ReportStatus.Info, string.Format(startupMessageFormat, Application.ProductVersion, Environment.OSVersion.VersionString));
                     ReportState.BeginSession();
                     ReportState.Write(ReportStatus.Detail, string.Format(DynamicLoader.LookupValue(10504), AppConfig.StartTime));
@@ -98,15 +94,15 @@ internal static partial class Program
                 }
                 catch (Exception ex)
                 {
-                    string st = string.Format(DynamicLoader.LookupValue(10581), ex.Message, ex.StackTrace);
+                    string errorText = string.Format(DynamicLoader.LookupValue(10581), ex.Message, ex.StackTrace);
 
-                    ReportState.Write(ReportStatus.Error, st);
-                    MessageForm.ShowMessage(null, st, DynamicLoader.LookupValue(10608));
+                    ReportState.Write(ReportStatus.Error, errorText);
+                    MessageForm.ShowMessage(null, errorText, DynamicLoader.LookupValue(10608));
                 }
                 finally
                 {
                     ReportState.Write(ReportStatus.Info, exitMessage);
-                    ReportState.Current = 0;
+                    ReportState.Current = ReportStatus.Closed;
 
                     Strings.Unload();
                 }
@@ -114,13 +110,6 @@ internal static partial class Program
             else
             {
                 HandOnFiles(args);
-            }
-        }
-        finally
-        {
-            if (!(m == null))
-            {
-                m.Dispose();
             }
         }
     }
