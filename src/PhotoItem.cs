@@ -43,9 +43,7 @@ internal sealed partial class PhotoItem : IDisposable
     {
         get
         {
-            int j = 0;
-            j |= flags & 256;
-            return j != 0;
+            return (flags & 256) != 0;
         }
     }
 
@@ -63,7 +61,7 @@ internal sealed partial class PhotoItem : IDisposable
                     thumbnail.Dispose();
                 }
 
-                thumbnail = (value ?? sourceImage);
+                thumbnail = value ?? sourceImage;
                 thumbnailDimensions = new Size(thumbnail.Width, thumbnail.Height);
 
                 flags &= ~1325;
