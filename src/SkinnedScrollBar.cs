@@ -4,7 +4,7 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 
-[DesignerAttribute("System.Windows.Forms.Design.ParentControlDesigner, System.Design", typeof(IDesigner))]
+[Designer("System.Windows.Forms.Design.ParentControlDesigner, System.Design", typeof(IDesigner))]
 internal class SkinnedScrollBar : UserControl
 {
     private static Image skinImage1;
@@ -43,7 +43,7 @@ internal class SkinnedScrollBar : UserControl
     private bool flag2;
     private ScrollEventHandler scrollHandler;
     private EventHandler valueChangedHandler;
-    private System.ComponentModel.IContainer components;
+    private IContainer components;
 
     private enum ScrollArea
     {
@@ -54,14 +54,14 @@ internal class SkinnedScrollBar : UserControl
 
     public event ScrollEventHandler Scroll
     {
-        add { scrollHandler = (ScrollEventHandler)Delegate.Combine(scrollHandler, value); }
-        remove { scrollHandler = (ScrollEventHandler)Delegate.Remove(scrollHandler, value); }
+        add { scrollHandler += value; }
+        remove { scrollHandler -= value; }
     }
 
     public event EventHandler ValueChanged
     {
-        add { valueChangedHandler = (EventHandler)Delegate.Combine(valueChangedHandler, value); }
-        remove { valueChangedHandler = (EventHandler)Delegate.Remove(valueChangedHandler, value); }
+        add { valueChangedHandler += value; }
+        remove { valueChangedHandler -= value; }
     }
 
     [Category("Behavior")]
