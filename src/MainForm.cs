@@ -16,7 +16,7 @@ internal class MainForm : Form
     private Dictionary<Keys, MethodInvoker> extraKeyActions;
     private Stack<UndoAction> undoStack;
     private Stack<UndoAction> redoStack;
-    private PhotoBrowser helper;
+    private PhotoBrowser browser;
     private MainForm2.StatusKind state;
     private FormWindowState windowState;
     private FormWindowState previousWindowState;

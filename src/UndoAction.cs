@@ -35,13 +35,13 @@ internal class RenameUndoAction : UndoAction
 
 internal class ResizeUndoAction : UndoAction
 {
-    private PhotoBrowser helper;
+    private PhotoBrowser browser;
 
     private PhotoItem[] photos;
 
     private DResizer.DUndoType undoType;
 
-    internal override bool CanUndoAction => helper.CurrentAlbum is not null;
+    internal override bool CanUndoAction => browser.CurrentAlbum is not null;
 
     internal override bool IsReversible => false;
 
@@ -65,7 +65,7 @@ internal class ScaleUndoAction : UndoAction
 
 internal class RotateUndoAction : UndoAction
 {
-    private PhotoBrowser helper;
+    private PhotoBrowser browser;
 
     private int valueA;
     private int valueB;
