@@ -6,12 +6,12 @@ using Xunit;
 public class ResourcesTests
 {
     [Fact]
-    public void EveryToolbarIcon_IsABitmap()
+    public void EveryBitmapResource_Loads()
     {
-        PropertyInfo[] icons = typeof(DResizer.Properties.Resources).GetProperties(BindingFlags.NonPublic | BindingFlags.Static)
-            .Where(property => property.Name.StartsWith("ToolbarIcon")).ToArray();
+        PropertyInfo[] bitmaps = typeof(DResizer.Properties.Resources).GetProperties(BindingFlags.NonPublic | BindingFlags.Static)
+            .Where(property => property.PropertyType == typeof(Bitmap)).ToArray();
 
-        Assert.Equal(42, icons.Length);
-        Assert.All(icons, icon => Assert.IsType<Bitmap>(icon.GetValue(null)));
+        Assert.Equal(42, bitmaps.Length);
+        Assert.All(bitmaps, bitmap => Assert.IsType<Bitmap>(bitmap.GetValue(null)));
     }
 }

@@ -38,212 +38,212 @@ namespace DResizer.Properties
             set { resourceCulture = value; }
         }
 
-        internal static Bitmap ToolbarIcon01
+        internal static Bitmap pgPreview_Image
         {
             get { return (Bitmap)ResourceManager.GetObject("pgPreview_Image", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon02
+        internal static Bitmap palette24
         {
             get { return (Bitmap)ResourceManager.GetObject("palette24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon03
+        internal static Bitmap context_move_back
         {
             get { return (Bitmap)ResourceManager.GetObject("context_move_back", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon04
+        internal static Bitmap context_move_foward
         {
             get { return (Bitmap)ResourceManager.GetObject("context_move_foward", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon05
+        internal static Bitmap page_dictionary_128x128x32
         {
             get { return (Bitmap)ResourceManager.GetObject("page_dictionary_128x128x32", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon06
+        internal static Bitmap dragndrop24
         {
             get { return (Bitmap)ResourceManager.GetObject("dragndrop24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon07
+        internal static Bitmap icons8_logout_rounded_up_50
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_logout_rounded_up_50", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon08
+        internal static Bitmap icons8_delete_64
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_delete_64", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon09
+        internal static Bitmap icons8_redo_squared_48
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_redo_squared_48", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon10
+        internal static Bitmap icons8_redo_30__1_
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_redo_30__1_", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon11
+        internal static Bitmap link24
         {
             get { return (Bitmap)ResourceManager.GetObject("link24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon12
+        internal static Bitmap context_find
         {
             get { return (Bitmap)ResourceManager.GetObject("context_find", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon13
+        internal static Bitmap image_file_add24
         {
             get { return (Bitmap)ResourceManager.GetObject("image_file_add24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon14
+        internal static Bitmap context_bookmarks
         {
             get { return (Bitmap)ResourceManager.GetObject("context_bookmarks", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon15
+        internal static Bitmap icons8_add_group_50
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_add_group_50", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon16
+        internal static Bitmap image_file_add24_ub
         {
             get { return (Bitmap)ResourceManager.GetObject("image_file_add24_ub", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon17
+        internal static Bitmap folder_image24
         {
             get { return (Bitmap)ResourceManager.GetObject("folder_image24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon18
+        internal static Bitmap folder_hires24
         {
             get { return (Bitmap)ResourceManager.GetObject("folder_hires24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon19
+        internal static Bitmap icons8_print_50
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_print_50", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon20
+        internal static Bitmap context_hand24
         {
             get { return (Bitmap)ResourceManager.GetObject("context_hand24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon21
+        internal static Bitmap icons8_c_shape_100
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_c_shape_100", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon22
+        internal static Bitmap icons8_c_shape_100_1
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_c_shape_100_1", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon23
+        internal static Bitmap enlarge28px
         {
             get { return (Bitmap)ResourceManager.GetObject("enlarge28px", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon24
+        internal static Bitmap resize24
         {
             get { return (Bitmap)ResourceManager.GetObject("resize24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon25
+        internal static Bitmap icons8_exit_100
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_exit_100", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon26
+        internal static Bitmap icons8_full_screen_64__1_
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_full_screen_64__1_", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon27
+        internal static Bitmap icons8_external_link_50
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_external_link_50", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon28
+        internal static Bitmap icons8_share_squared_64
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_share_squared_64", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon29
+        internal static Bitmap minimize_window
         {
             get { return (Bitmap)ResourceManager.GetObject("minimize_window", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon30
+        internal static Bitmap icons8_exit_sign_100
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_exit_sign_100", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon31
+        internal static Bitmap icons8_cropped_image_frame_64__1_
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_cropped_image_frame_64__1_", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon32
+        internal static Bitmap icons8_done_50__1_
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_done_50__1_", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon33
+        internal static Bitmap file_image_icon48_ub
         {
             get { return (Bitmap)ResourceManager.GetObject("file_image_icon48_ub", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon34
+        internal static Bitmap icons8_find_100
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_find_100", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon35
+        internal static Bitmap minimize_window_64
         {
             get { return (Bitmap)ResourceManager.GetObject("minimize_window_64", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon36
+        internal static Bitmap icons8_close_window_64
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_close_window_64", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon37
+        internal static Bitmap dresizer32
         {
             get { return (Bitmap)ResourceManager.GetObject("dresizer32", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon38
+        internal static Bitmap outline_fullscreen_black_24
         {
             get { return (Bitmap)ResourceManager.GetObject("outline_fullscreen_black_24", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon39
+        internal static Bitmap mixed_image_icon28px
         {
             get { return (Bitmap)ResourceManager.GetObject("mixed_image_icon28px", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon40
+        internal static Bitmap icons8_find_100_1
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_find_100_1", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon41
+        internal static Bitmap outline_done_all_black_48
         {
             get { return (Bitmap)ResourceManager.GetObject("outline_done_all_black_48", resourceCulture); }
         }
 
-        internal static Bitmap ToolbarIcon42
+        internal static Bitmap icons8_file_128
         {
             get { return (Bitmap)ResourceManager.GetObject("icons8_file_128", resourceCulture); }
         }
